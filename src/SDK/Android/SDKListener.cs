@@ -1,0 +1,39 @@
+using SDK.Common;
+using UnityEngine;
+
+namespace SDK.Android
+{
+    /// <summary>
+    /// Method names must match the Java UnitySDKListener interface; they are found by reflection,
+    /// not by C# references.
+    /// </summary>
+    class SDKListener : AndroidJavaProxy
+    {
+        private ISDKListener listener;
+
+        internal SDKListener(ISDKListener listener) : base("com.master.sdknew.unity.UnitySDKListener")
+        {
+            this.listener = listener;
+        }
+
+        void OnFinishedListener()
+        {
+            listener.OnFinishedListener();
+        }
+
+        void OnFinishedExcuteListener()
+        {
+            listener.OnFinishedExcuteListener();
+        }
+
+        void OnErrorListener()
+        {
+            listener.OnErrorListener();
+        }
+
+        void OnResume()
+        {
+            listener.OnResume();
+        }
+    }
+}

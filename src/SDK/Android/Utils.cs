@@ -1,0 +1,30 @@
+using UnityEngine;
+
+namespace SDK.Android
+{
+    /// <summary>
+    /// Fully qualified Java class names. Each must match the Android library's package and class
+    /// exactly, since a wrong name only fails when looked up at runtime.
+    /// </summary>
+    class Utils
+    {
+        public const string SDKNewClassName = "com.master.sdknew.SDKNew";
+        public const string StartClassName = "com.master.sdknew.StartClass";
+        public const string NotifClassName = "com.master.sdknew.helper.Notif";
+        public const string SmartAdsClassName = "com.master.sdknew.ads.SmartAdsControl";
+        public const string GATrackerClassName = "com.master.sdknew.helper.GATracker";
+        public const string UnityMyActivityClassName = "com.master.sdknew.unity.UnityMyActivity";
+        public const string LBControlClassName = "com.master.sdknew.unity.LBControl";
+        public const string SmartBannerClassName = "com.master.sdknew.ads.SmartBanner";
+        public const string UnityAdsListenerClassName = "com.master.sdknew.unity.UnityAdsListener";
+        public const string UnityBannerAdsListenerClassName = "com.master.sdknew.unity.UnityBannerAdsListener";
+        public const string UnitySDKListenerClassName = "com.master.sdknew.unity.UnitySDKListener";
+        public const string UnityLBListenerClassName = "com.master.sdknew.unity.UnityLBListener";
+
+        /// <summary>
+        /// Belongs to Unity's own Android player rather than the com.master.sdknew package.
+        /// </summary>
+        public const string UnityActivityClassName = "com.unity3d.player.UnityPlayer";
+
+    }
+}
