@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ButtonActionController : MonoBehaviour {
+	public static ButtonActionController Click;
+	void Awake () {
+		Click = this;
+	}
+	public void HomeScene () {
+		Application.LoadLevel ("HomeScene");
+	}
+}
