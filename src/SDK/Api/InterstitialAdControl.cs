@@ -80,11 +80,9 @@ namespace SDK.Api
             client.showAd(param);
         }
 
-        /// <summary>
-        /// Does nothing here; the client's showTest is never reached through this class.
-        /// </summary>
         public void showTest(string str)
         {
+            client.showTest(str);
         }
     }
 }

@@ -58,11 +58,9 @@ namespace SDK.Api
             client.onResumeDA();
         }
 
-        /// <summary>
-        /// Does nothing; unlike the other controls, no test call reaches the client.
-        /// </summary>
         public void showTest(string str)
         {
+            client.showTest(str);
         }
     }
 }
