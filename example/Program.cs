@@ -57,5 +57,5 @@ static GameObject Button(string name, float y)
 static void Show(GameObject button)
 {
     Transform at = button.transform;
-    Console.WriteLine("== " + button.name + " at (" + at.position.x + ", " + at.position.y + "), scale " + at.localScale.x);
+    Console.WriteLine("== " + button.name + " at " + at.position + ", scale " + at.localScale);
 }

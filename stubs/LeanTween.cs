@@ -65,7 +65,7 @@ public static class LeanTween
             }
             tween.elapsed += deltaTime;
             float ratio = tween.elapsed >= tween.time - 1e-4f ? 1 : tween.elapsed / tween.time;
-            Vector3 value = tween.from + (tween.to - tween.from) * Ease(tween.ease, ratio);
+            Vector3 value = ratio == 1 ? tween.to : tween.from + (tween.to - tween.from) * Ease(tween.ease, ratio);
             if (tween.scales)
                 tween.target.transform.localScale = value;
             else

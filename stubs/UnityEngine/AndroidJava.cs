@@ -23,7 +23,7 @@ namespace UnityEngine
 
         public T GetStatic<T>(string fieldName)
         {
-            return Result<T>(fieldName, new object[0]);
+            return Result<T>(fieldName, null);
         }
 
         public void Call(string methodName, params object[] args)
@@ -61,7 +61,7 @@ namespace UnityEngine
 
         void Log(string member, object[] args)
         {
-            Debug.Log("Java " + className + "." + member + "(" + string.Join(", ", args.Select(Show)) + ")");
+            Debug.Log("Java " + className + "." + member + (args == null ? "" : "(" + string.Join(", ", args.Select(Show)) + ")"));
         }
 
         static string Show(object arg)
