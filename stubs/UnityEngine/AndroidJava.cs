@@ -80,7 +80,7 @@ namespace UnityEngine
 
     public class AndroidJavaProxy
     {
-        public readonly string javaInterface;
+        string javaInterface;
 
         public AndroidJavaProxy(string javaInterface)
         {
