@@ -95,10 +95,9 @@ namespace UnityEngine
         }
     }
 
-    // Covers size around its object's position.
+    // Covers a unit square around its object's position.
     public class Collider2D : Behaviour
     {
-        public Vector2 size = new Vector2(1, 1);
     }
 
     public struct RaycastHit2D
@@ -118,7 +117,7 @@ namespace UnityEngine
                 Collider2D collider = gameObject.GetComponent<Collider2D>();
                 Vector3 at = gameObject.transform.position;
                 if (collider != null && (layerMask & 1 << gameObject.layer) != 0
-                    && Math.Abs(origin.x - at.x) <= collider.size.x / 2 && Math.Abs(origin.y - at.y) <= collider.size.y / 2)
+                    && Math.Abs(origin.x - at.x) <= 0.5f && Math.Abs(origin.y - at.y) <= 0.5f)
                     hit.collider = collider;
             }
             return hit;
