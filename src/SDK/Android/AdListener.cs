@@ -11,7 +11,7 @@ namespace SDK.Android
     {
         private IAdListener listener;
 
-        internal AdListener(IAdListener listener) : base("com.master.sdknew.unity.UnityAdsListener")
+        internal AdListener(IAdListener listener) : base(Utils.UnityAdsListenerClassName)
         {
             this.listener = listener;
         }

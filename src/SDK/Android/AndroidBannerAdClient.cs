@@ -18,25 +18,25 @@ namespace SDK.Android
         public AndroidBannerAdClient(IBannerAdListener listener)
         {
             this.listener = listener;
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            sdkNew = new AndroidJavaClass("com.master.sdknew.SDKNew");
-            startClass = new AndroidJavaClass("com.master.sdknew.StartClass");
+            sdkNew = new AndroidJavaClass(Utils.SDKNewClassName);
+            startClass = new AndroidJavaClass(Utils.StartClassName);
             // The flag array's meaning is defined by the Java constructor; only the second entry
             // varies, through showFirst.
             bool[] boos = new bool[] { true, true };
-            smartBanner = new AndroidJavaObject("com.master.sdknew.ads.SmartBanner", new object[] { activity, boos });
+            smartBanner = new AndroidJavaObject(Utils.SmartBannerClassName, new object[] { activity, boos });
         }
 
         public AndroidBannerAdClient(IBannerAdListener listener, bool showFirst)
         {
             this.listener = listener;
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            sdkNew = new AndroidJavaClass("com.master.sdknew.SDKNew");
-            startClass = new AndroidJavaClass("com.master.sdknew.StartClass");
+            sdkNew = new AndroidJavaClass(Utils.SDKNewClassName);
+            startClass = new AndroidJavaClass(Utils.StartClassName);
             bool[] boos = new bool[] { true, showFirst };
-            smartBanner = new AndroidJavaObject("com.master.sdknew.ads.SmartBanner", new object[] { activity, boos });
+            smartBanner = new AndroidJavaObject(Utils.SmartBannerClassName, new object[] { activity, boos });
         }
 
         public void setBannerAdListener()

@@ -14,9 +14,9 @@ namespace SDK.Android
 
         public AndroidGAClient()
         {
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            gaTracker = new AndroidJavaClass("com.master.sdknew.helper.GATracker");
+            gaTracker = new AndroidJavaClass(Utils.GATrackerClassName);
         }
 
         public void trackAppView()

@@ -18,11 +18,11 @@ namespace SDK.Android
         public AndroidInterstitialAdClient(IAdListener listener)
         {
             this.listener = listener;
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            sdkNew = new AndroidJavaClass("com.master.sdknew.SDKNew");
-            startClass = new AndroidJavaClass("com.master.sdknew.StartClass");
-            smartAdsControl = new AndroidJavaClass("com.master.sdknew.ads.SmartAdsControl");
+            sdkNew = new AndroidJavaClass(Utils.SDKNewClassName);
+            startClass = new AndroidJavaClass(Utils.StartClassName);
+            smartAdsControl = new AndroidJavaClass(Utils.SmartAdsClassName);
         }
 
         public void setAdListener()

@@ -18,13 +18,13 @@ namespace SDK.Android
         public AndroidLBClient(ILBListener listener)
         {
             this.listener = listener;
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            unityMyActivity = new AndroidJavaClass("com.master.sdknew.unity.UnityMyActivity");
-            lbControlClass = new AndroidJavaClass("com.master.sdknew.unity.LBControl");
+            unityMyActivity = new AndroidJavaClass(Utils.UnityMyActivityClassName);
+            lbControlClass = new AndroidJavaClass(Utils.LBControlClassName);
             // Two handles to LBControl: the class, used only for the static showTest, and an
             // instance holding the sign-in state.
-            lbControl = new AndroidJavaObject("com.master.sdknew.unity.LBControl", new object[] { activity });
+            lbControl = new AndroidJavaObject(Utils.LBControlClassName, new object[] { activity });
             setUnityLBListener();
         }
 

@@ -22,11 +22,11 @@ namespace SDK.Android
         public AndroidSDKClient(ISDKListener listener)
         {
             this.listener = listener;
-            AndroidJavaClass player = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            AndroidJavaClass player = new AndroidJavaClass(Utils.UnityActivityClassName);
             activity = player.GetStatic<AndroidJavaObject>("currentActivity");
-            sdkNew = new AndroidJavaClass("com.master.sdknew.SDKNew");
-            startClass = new AndroidJavaClass("com.master.sdknew.StartClass");
-            notif = new AndroidJavaClass("com.master.sdknew.helper.Notif");
+            sdkNew = new AndroidJavaClass(Utils.SDKNewClassName);
+            startClass = new AndroidJavaClass(Utils.StartClassName);
+            notif = new AndroidJavaClass(Utils.NotifClassName);
         }
 
         public void startSDK()

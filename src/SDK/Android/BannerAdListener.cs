@@ -10,7 +10,7 @@ namespace SDK.Android
     {
         private IBannerAdListener listener;
 
-        internal BannerAdListener(IBannerAdListener listener) : base("com.master.sdknew.unity.UnityBannerAdsListener")
+        internal BannerAdListener(IBannerAdListener listener) : base(Utils.UnityBannerAdsListenerClassName)
         {
             this.listener = listener;
         }

@@ -10,7 +10,7 @@ namespace SDK.Android
     {
         private ILBListener listener;
 
-        internal LBListener(ILBListener listener) : base("com.master.sdknew.unity.UnityLBListener")
+        internal LBListener(ILBListener listener) : base(Utils.UnityLBListenerClassName)
         {
             this.listener = listener;
         }

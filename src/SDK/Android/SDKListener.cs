@@ -11,7 +11,7 @@ namespace SDK.Android
     {
         private ISDKListener listener;
 
-        internal SDKListener(ISDKListener listener) : base("com.master.sdknew.unity.UnitySDKListener")
+        internal SDKListener(ISDKListener listener) : base(Utils.UnitySDKListenerClassName)
         {
             this.listener = listener;
         }
